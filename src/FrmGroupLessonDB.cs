@@ -4,8 +4,8 @@ using Models;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data.SqlClient;
 using System.Linq;
+using MySqlConnector;
 using System.Windows.Forms;
 
 namespace RehabilitationTms
@@ -75,12 +75,11 @@ namespace RehabilitationTms
                         dgvGroupLesson.DataSource = bind;
                     }
                 }
-                catch (SqlException sqlEx)
+                catch (MySqlException sqlEx)
                 {
-                    // SQL Server raises error 547 on a constraint conflict, such as a foreign key
-                    // still pointing at this plan. So a plan already in use shows the "in use"
-                    // message rather than the general error.
-                    if (sqlEx.Number == 547)
+                    // MariaDB raises error 1451 when a foreign key still points at this plan. So a
+                    // plan already in use shows the "in use" message rather than the general error.
+                    if (sqlEx.Number == 1451)
                     {
                         MessageBox.Show("教案已经被使用，不能删除", "信息提示");
                     }

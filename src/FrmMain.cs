@@ -7,8 +7,6 @@ using RehabilitationTms.One;
 using RehabilitationTms.Tms;
 using System.Reflection;
 using Models;
-using RehabilitationTms.GroupLesson;
-using RehabilitationTms.Enhanced;
 using RehabilitationTms.Family;
 using Common;
 using RehabilitationTms.UserCenter;

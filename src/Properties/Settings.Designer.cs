@@ -13,5 +13,29 @@ namespace RehabilitationTms.Properties
                 return defaultInstance;
             }
         }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool AutoLogin
+        {
+            get { return ((bool)(this["AutoLogin"])); }
+            set { this["AutoLogin"] = value; }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string LoginName
+        {
+            get { return ((string)(this["LoginName"])); }
+            set { this["LoginName"] = value; }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string LoginPwd
+        {
+            get { return ((string)(this["LoginPwd"])); }
+            set { this["LoginPwd"] = value; }
+        }
     }
 }

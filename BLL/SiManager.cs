@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using DAL;
+using Models;
+
+namespace BLL
+{
+    public class SiManager
+    {
+        /// <summary>studentIds 为以逗号分隔的儿童编号</summary>
+        public List<SiBigScreen> GetSiBigScreens(string studentIds) => new SiService().GetSiBigScreens(studentIds);
+    }
+}

@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+
+namespace RehabilitationTms.One
+{
+    /// <summary>
+    /// 待实现的界面，暂以空窗体代替
+    /// </summary>
+    public class FrmOneManager : Form
+    {
+        public FrmOneManager()
+        {
+            Text = "日志管理";
+        }
+    }
+}

@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BLL;
+using NUnit.Framework;
+
+[assembly: Apartment(System.Threading.ApartmentState.STA)]
+
+namespace RehabilitationTms.Tests
+{
+    /// <summary>
+    /// Drives the program's forms as a teacher would: fresh stand-in data, login, menu items,
+    /// controls found by name, and message boxes answered and recorded.
+    /// </summary>
+    public abstract class UiTest
+    {
+        /// <summary>Text of every message box shown during the test, in order.</summary>
+        protected List<string> Boxes;
+        /// <summary>The button the next message boxes are answered with; OK at the start of each test.</summary>
+        protected DialogResult Answer;
+        private Timer boxTimer;
+
+        public static string Top
+        {
+            get
+            {
+                string dir = TestContext.CurrentContext.TestDirectory;
+                while (!File.Exists(Path.Combine(dir, "stubs", "start-db.sh"))) dir = Path.GetDirectoryName(dir);
+                return dir;
+            }
+        }
+
+        [SetUp]
+        public void StartUi()
+        {
+            ResetDb();
+            Boxes = new List<string>();
+            Answer = DialogResult.OK;
+            boxTimer = new Timer { Interval = 50 };
+            boxTimer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    Boxes.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.DialogResult = Answer;
+                    box.Close();
+                }
+            };
+            boxTimer.Start();
+        }
+
+        [TearDown]
+        public void StopUi()
+        {
+            boxTimer.Dispose();
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+            Program.objCurrentTeacher = null;
+        }
+
+        /// <summary>Reloads the schema and the admin client's stand-in data.</summary>
+        public static void ResetDb()
+        {
+            Run("bash", Path.Combine(Top, "stubs", "start-db.sh"));
+        }
+
+        public static string Run(string file, string args)
+        {
+            using (Process p = Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true }))
+            {
+                string output = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
+                p.WaitForExit();
+                Assert.AreEqual(0, p.ExitCode, output);
+                return output;
+            }
+        }
+
+        /// <summary>Runs SQL against the stand-in database and returns the first column of the first row.</summary>
+        public static object Sql(string sql, object args = null)
+        {
+            return DAL.SqlHelper.GetSingleResult(sql, args);
+        }
+
+        /// <summary>Logs in as one of the stand-in teachers (password 123456) and opens FrmMain.</summary>
+        protected FrmMain Main(string loginName)
+        {
+            Program.objCurrentTeacher = new TeacherInfoManager().TeacherLogin(loginName, "123456");
+            FrmMain main = new FrmMain();
+            main.Show();
+            Pump();
+            return main;
+        }
+
+        /// <summary>Clicks a menu item of FrmMain and returns the screen it opened.</summary>
+        protected T Open<T>(FrmMain main, string menuItem) where T : Form
+        {
+            Get<ToolStripMenuItem>(main, menuItem).PerformClick();
+            Pump();
+            return (T)main.MdiChildren.Single();
+        }
+
+        /// <summary>A field of a form (control or other state) by its name.</summary>
+        public static T Get<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>Calls a handler or other method of a form by its name.</summary>
+        public static object Call(object owner, string method, params object[] args)
+        {
+            return owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(owner, args);
+        }
+
+        protected static void Click(object form, string button)
+        {
+            Get<Button>(form, button).PerformClick();
+            Pump();
+        }
+
+        /// <summary>Selects a grid row the way a click does and raises the grid's CellClick handler.</summary>
+        protected static void ClickRow(object form, string grid, int row, string handler = null, int column = 0)
+        {
+            DataGridView dgv = Get<DataGridView>(form, grid);
+            int col = dgv.Columns.Cast<DataGridViewColumn>().First(c => c.Visible && c.Index >= column).Index;
+            dgv.CurrentCell = dgv.Rows[row].Cells[col];
+            Call(form, handler ?? grid + "_CellClick", dgv, new DataGridViewCellEventArgs(col, row));
+            Pump();
+        }
+
+        protected static List<object> Column(object form, string grid, string column)
+        {
+            return Get<DataGridView>(form, grid).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value).ToList();
+        }
+
+        public static void Pump()
+        {
+            for (int i = 0; i < 5; i++) Application.DoEvents();
+        }
+    }
+}
