@@ -150,6 +150,8 @@ namespace RehabilitationTms
             dataGridViewCellStyle1.BackColor = SystemColors.Window;
             dataGridViewCellStyle1.SelectionBackColor = Color.FromArgb(192, 255, 255);
             dataGridViewCellStyle1.SelectionForeColor = Color.FromArgb(0, 0, 192);
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("宋体", 9F);
+            dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.ControlText;
             dgvDateCharging.DefaultCellStyle = dataGridViewCellStyle1;
             dgvDateCharging.Location = new Point(12, 42);
             dgvDateCharging.Name = "dgvDateCharging";
@@ -215,6 +217,8 @@ namespace RehabilitationTms
             dataGridViewCellStyle2.BackColor = SystemColors.Window;
             dataGridViewCellStyle2.SelectionBackColor = Color.FromArgb(192, 255, 255);
             dataGridViewCellStyle2.SelectionForeColor = Color.FromArgb(0, 0, 192);
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("宋体", 9F);
+            dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.ControlText;
             dgvNumCharging.DefaultCellStyle = dataGridViewCellStyle2;
             dgvNumCharging.Location = new Point(12, 341);
             dgvNumCharging.Name = "dgvNumCharging";

@@ -181,6 +181,8 @@ namespace RehabilitationTms
             dataGridViewCellStyle1.BackColor = SystemColors.Window;
             dataGridViewCellStyle1.SelectionBackColor = Color.FromArgb(192, 255, 255);
             dataGridViewCellStyle1.SelectionForeColor = Color.FromArgb(0, 0, 192);
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("宋体", 9F);
+            dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.ControlText;
             dgvStudents.DefaultCellStyle = dataGridViewCellStyle1;
             dgvStudents.Location = new Point(12, 47);
             dgvStudents.Name = "dgvStudents";

@@ -49,6 +49,9 @@ namespace RehabilitationTms
         {
             InitializeComponent();
             dgvRoster.AutoGenerateColumns = false;
+            // Mono rebuilds the rows when the form is shown, which drops per-cell ReadOnly, so the
+            // locks are applied again whenever binding completes.
+            dgvRoster.DataBindingComplete += (s, e) => ApplyRowReadOnlyStates();
             LoadTodaySchedule();
         }
 
@@ -205,10 +208,12 @@ namespace RehabilitationTms
                     .Select(r => r.Student).ToList();
             }
             // 仅去除"没有任何一名儿童到课"的节次，其余节次照常点名
-            tableList.RemoveAll(item => item.StudendList.Count == 0);
-            // Slots left with no ticked child were removed above, so reaching here means nothing
-            // at all was ticked.
-            if (tableList.Count == 0)
+            // tableList keeps every slot, so ticks made after a refusal are still read on the next
+            // submit.
+            List<LessonTableTeacher> calledList = tableList.Where(item => item.StudendList.Count > 0).ToList();
+            // Slots with no ticked child were left out above, so reaching here means nothing at
+            // all was ticked.
+            if (calledList.Count == 0)
             {
                 MessageBox.Show("没有勾选任何到课儿童，无法点名！", "信息提示");
                 return;
@@ -218,7 +223,7 @@ namespace RehabilitationTms
             DateTime nowTime = objCallManager.GetServerTime();
             var callList = new List<TeacherCallList>();
 
-            foreach (var objLessonTable in tableList)
+            foreach (var objLessonTable in calledList)
             {
                 string stuNames = "";
                 // 已到课的儿童记录，作为 TeacherCallList.goToClassLists 一同提交
@@ -390,6 +395,8 @@ namespace RehabilitationTms
             cellStyle.BackColor = SystemColors.Window;
             cellStyle.SelectionBackColor = Color.FromArgb(192, 255, 255);
             cellStyle.SelectionForeColor = Color.FromArgb(0, 0, 192);
+            cellStyle.Font = new System.Drawing.Font("宋体", 9F);
+            cellStyle.ForeColor = System.Drawing.SystemColors.ControlText;
             this.dgvRoster.DefaultCellStyle = cellStyle;
             this.dgvRoster.Location = new Point(12, 47);
             this.dgvRoster.Name = "dgvRoster";

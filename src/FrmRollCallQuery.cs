@@ -161,6 +161,8 @@ namespace RehabilitationTms
             cellStyle.BackColor = SystemColors.Window;
             cellStyle.SelectionBackColor = Color.FromArgb(192, 255, 255);
             cellStyle.SelectionForeColor = Color.FromArgb(0, 0, 192);
+            cellStyle.Font = new System.Drawing.Font("宋体", 9F);
+            cellStyle.ForeColor = System.Drawing.SystemColors.ControlText;
             this.dgvCall.DefaultCellStyle = cellStyle;
             this.dgvCall.Location = new Point(12, 47);
             this.dgvCall.Name = "dgvCall";

@@ -319,6 +319,8 @@ namespace RehabilitationTms
             dataGridViewCellStyle.BackColor = System.Drawing.SystemColors.Window;
             dataGridViewCellStyle.SelectionBackColor = System.Drawing.Color.FromArgb(192, 255, 255);
             dataGridViewCellStyle.SelectionForeColor = System.Drawing.Color.FromArgb(0, 0, 192);
+            dataGridViewCellStyle.Font = new System.Drawing.Font("宋体", 9F);
+            dataGridViewCellStyle.ForeColor = System.Drawing.SystemColors.ControlText;
             this.dgvStudents.DefaultCellStyle = dataGridViewCellStyle;
             this.dgvStudents.Location = new System.Drawing.Point(12, 75);
             this.dgvStudents.Name = "dgvStudents";

@@ -53,7 +53,7 @@ INSERT INTO TimeTable (TimeTableId, TimeTableName, BeginDate, EndDate, ClassId, 
 INSERT INTO LessonTable (LessonTableId, ClassId, TimeTableId, WeekDay, LTClassName, LessonId, LessonNum, LessonPeriod, TeacherId1, LPProportion1, TeacherId2, LPProportion2) VALUES
 (1, 1, 1, WEEKDAY(CURDATE()) + 1, '个训一组', 1, 1, 0, 2, 100, NULL, 0),
 (2, 1, 3, WEEKDAY(CURDATE()) + 1, '感统一组', 2, 1, 0, 3, 100, NULL, 0),
-(3, 1, 5, WEEKDAY(CURDATE()) + 1, '集体一班', 3, 1, 50, 4, 60, 1, 40),
+(3, 1, 5, WEEKDAY(CURDATE()) + 1, '集体一班', 3, 1, 50, 4, 60, 5, 40),
 (4, 1, 6, WEEKDAY(CURDATE()) + 1, '资源组', 1, 1, 0, 1, 100, NULL, 0),
 (5, 1, 2, (WEEKDAY(CURDATE()) + 1) % 7 + 1, '个训二组', 1, 1, 0, 2, 100, NULL, 0),
 (6, 1, 4, WEEKDAY(CURDATE()) + 1, '感统二组', 2, 1, 0, 5, 100, NULL, 0);
@@ -62,7 +62,7 @@ INSERT INTO LessonTableStudent (LessonTableId, StuId) VALUES
 (1, 1), (1, 2), (2, 1), (2, 3), (2, 4), (3, 1), (3, 2), (3, 3), (3, 5), (4, 5), (4, 2), (5, 3), (6, 2), (6, 5);
 
 INSERT INTO PeriodStandard (TeacherId, LessonId, StudentNum, Period) VALUES
-(2, 1, 1, 60), (3, 2, 1, 50), (3, 2, 3, 70), (4, 3, 1, 40), (1, 3, 1, 30), (1, 1, 1, 60), (5, 2, 1, 45);
+(2, 1, 1, 60), (3, 2, 1, 50), (3, 2, 3, 70), (4, 3, 1, 40), (5, 3, 1, 30), (1, 1, 1, 60), (5, 2, 1, 45);
 
 INSERT INTO DateChargingList (StudentId, LessonId, EditEndDate) VALUES
 (1, 3, DATE_ADD(CURDATE(), INTERVAL 20 DAY)),
@@ -77,7 +77,7 @@ INSERT INTO NumChargingAccounts (StudentId, LessonId, LessonSurplus, UnitPrice) 
 INSERT INTO TeacherCallList (LessonTableId, TeacherSerialNumber, ClassId, TimeTableName, LTClassName, LessonId, LessonType, LessonName, DeductNum, DeductPeriod,
     ActualSchoolNum, StudentNames, TeacherId1, LPProportion1, TeacherId2, LPProportion2, CallListType, CallListName, Period1, Period2, TeacherCallDate) VALUES
 (1, CONCAT(DATE_FORMAT(DATE_SUB(CURDATE(), INTERVAL 1 DAY), '%y%m%d'), '个训一[2]'), 1, '个训一', '个训一组', 1, 20103, '语言认知个训', 1, 0, 2, '李小明,陈小红', 2, 100, NULL, 0, 0, '吴语言', 6000, 0, DATE_SUB(NOW(), INTERVAL 1 DAY)),
-(3, CONCAT(DATE_FORMAT(DATE_SUB(CURDATE(), INTERVAL 1 DAY), '%y%m%d'), '集体课[4]'), 1, '集体课', '集体一班', 3, 20101, '集体课', 1, 50, 4, '李小明,陈小红,张小刚,赵小强', 4, 60, 1, 40, 0, '王集体', 2400, 1200, DATE_SUB(NOW(), INTERVAL 1 DAY));
+(3, CONCAT(DATE_FORMAT(DATE_SUB(CURDATE(), INTERVAL 1 DAY), '%y%m%d'), '集体课[4]'), 1, '集体课', '集体一班', 3, 20101, '集体课', 1, 50, 4, '李小明,陈小红,张小刚,赵小强', 4, 60, 5, 40, 0, '王集体', 2400, 1200, DATE_SUB(NOW(), INTERVAL 1 DAY));
 INSERT INTO GoToClassList (TeacherCallId, StudentSerialNumber, StudentId, StuName, LessonNum, LessonCost) VALUES
 (1, CONCAT(DATE_FORMAT(DATE_SUB(CURDATE(), INTERVAL 1 DAY), '%y%m%d'), '个训一[李小明]'), 1, '李小明', 1, 80),
 (1, CONCAT(DATE_FORMAT(DATE_SUB(CURDATE(), INTERVAL 1 DAY), '%y%m%d'), '个训一[陈小红]'), 2, '陈小红', 1, 80);
@@ -105,10 +105,10 @@ INSERT INTO GroupLessonDb (GroupLessonDbId, GroupLessonDbName, GroupLessonDbType
 (4, '认识水果（旧版）', 30102, MONTH(CURDATE()), '能指认水果', '1. 出示实物\n2. 指认', 4, DATE_SUB(NOW(), INTERVAL 20 DAY), 1),
 (5, '春天来了', 30101, MONTH(DATE_ADD(CURDATE(), INTERVAL 2 MONTH)), '说出春天的景物', '1. 观察图片\n2. 说一说', 4, DATE_SUB(NOW(), INTERVAL 2 DAY), 0);
 
--- 教案 1 已被使用（删除时受外键约束）
+-- 教案 1、2 本月已被使用（删除时受外键约束）
 INSERT INTO IndividualGroupLesson (GroupLessonDbId, TeacherID, UserDate, PlanSorting, IndividualState) VALUES
-(1, 4, DATE_SUB(CURDATE(), INTERVAL 2 DAY), 0, 1),
-(2, 4, CURDATE(), 0, 0);
+(1, 4, DATE_FORMAT(CURDATE(), '%Y-%m-01'), 0, 1),
+(2, 4, DATE_FORMAT(CURDATE(), '%Y-%m-01'), 1, 0);
 
 INSERT INTO RegistrationReinforced (StudentId, ReinforcedType, ReinforcedName, ReinForceSort, RegistrationSatue, ReinforcedSource, RegistrationDemo, RegistrationDate, RegistrationUser) VALUES
 (1, 40101, '薯片', 1, 0, 40201, '最喜欢', DATE_SUB(NOW(), INTERVAL 10 DAY), '吴语言'),

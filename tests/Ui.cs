@@ -23,6 +23,8 @@ namespace RehabilitationTms.Tests
         /// <summary>The button the next message boxes are answered with; OK at the start of each test.</summary>
         protected DialogResult Answer;
         private Timer boxTimer;
+        private static readonly List<Exception> uiErrors = new List<Exception>();
+        private List<KeyValuePair<Type, Action<Form>>> dialogs;
 
         public static string Top
         {
@@ -34,15 +36,29 @@ namespace RehabilitationTms.Tests
             }
         }
 
+        static UiTest()
+        {
+            Application.ThreadException += (s, e) => uiErrors.Add(e.Exception);
+        }
+
         [SetUp]
         public void StartUi()
         {
+            uiErrors.Clear();
             ResetDb();
             Boxes = new List<string>();
             Answer = DialogResult.OK;
+            dialogs = new List<KeyValuePair<Type, Action<Form>>>();
             boxTimer = new Timer { Interval = 50 };
             boxTimer.Tick += (s, e) =>
             {
+                foreach (var dialog in dialogs.ToList())
+                {
+                    Form open = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == dialog.Key && f.Visible);
+                    if (open == null) continue;
+                    dialogs.Remove(dialog);
+                    dialog.Value(open);
+                }
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                 {
                     Boxes.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
@@ -59,6 +75,13 @@ namespace RehabilitationTms.Tests
             boxTimer.Dispose();
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
             Program.objCurrentTeacher = null;
+            Assert.IsEmpty(uiErrors, "exceptions in the forms' message loop");
+        }
+
+        /// <summary>Runs act on the next modal dialog of type T once it is shown.</summary>
+        protected void OnDialog<T>(Action<T> act) where T : Form
+        {
+            dialogs.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => act((T)f)));
         }
 
         /// <summary>Reloads the schema and the admin client's stand-in data.</summary>
