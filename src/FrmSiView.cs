@@ -44,6 +44,8 @@ namespace RehabilitationTms
 				BindingList<LessonTableStudent> bindingList = new BindingList<LessonTableStudent>(objLessonTableManager.GetLessonTableStudents(Convert.ToInt32(cboTimeTableId.SelectedValue), Program.objCurrentTeacher.PostType));
 				dgvStudent.DataSource = bindingList;
 				cbkAll.Checked = true;
+				// Ticks the new period's children too when the box was already ticked.
+				cbkAll_CheckedChanged(cbkAll, EventArgs.Empty);
 			}
 		}
 

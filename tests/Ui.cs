@@ -57,7 +57,8 @@ namespace RehabilitationTms.Tests
                     Form open = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == dialog.Key && f.Visible);
                     if (open == null) continue;
                     dialogs.Remove(dialog);
-                    dialog.Value(open);
+                    // Posted, so that this tick ends and later ticks can answer boxes the action opens.
+                    open.BeginInvoke(new Action(() => dialog.Value(open)));
                 }
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                 {
