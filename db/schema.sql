@@ -321,3 +321,50 @@ CREATE TABLE UpdateSystem (
     LastVesion VARCHAR(20) NOT NULL,
     DownPath VARCHAR(500) NOT NULL
 );
+
+-- AI 提示词模板：PromptType 1 个训、2 感统、3 月记录，每类启用（IsActive）一条
+CREATE TABLE PromptTemplate (
+    PromptTemplateId INT AUTO_INCREMENT PRIMARY KEY,
+    PromptType INT NOT NULL,
+    PromptContent TEXT NOT NULL,
+    IsActive TINYINT(1) NOT NULL DEFAULT 0
+);
+
+-- AI 服务配置，启用一条；单价为每百万 token 的金额（元），NULL 为未设单价
+CREATE TABLE AIProviderConfig (
+    AIProviderConfigId INT AUTO_INCREMENT PRIMARY KEY,
+    APIEndpoint VARCHAR(500) NULL,
+    APIKey VARCHAR(200) NULL,
+    ModelName VARCHAR(100) NULL,
+    MaxTokens INT NULL,
+    Temperature DECIMAL(3,2) NOT NULL DEFAULT 1,
+    IndividualTrainingTemperature DECIMAL(3,2) NOT NULL DEFAULT 1,
+    SensoryIntegrationTemperature DECIMAL(3,2) NOT NULL DEFAULT 1,
+    MonthlyRecordTemperature DECIMAL(3,2) NOT NULL DEFAULT 1,
+    DisableThinking TINYINT(1) NOT NULL DEFAULT 0,
+    InputPricePerMillionTokens DECIMAL(10,4) NULL,
+    OutputPricePerMillionTokens DECIMAL(10,4) NULL,
+    IsActive TINYINT(1) NOT NULL DEFAULT 0
+);
+
+-- 学校的 AI 额度与已用金额（元）；没有记录的学校不能使用 AI
+CREATE TABLE SchoolAIQuota (
+    SchoolId INT PRIMARY KEY,
+    QuotaAmount DECIMAL(12,6) NOT NULL DEFAULT 0,
+    UsedAmount DECIMAL(12,6) NOT NULL DEFAULT 0
+);
+
+-- AI 用量记录：每次生成一条，费用同时计入 SchoolAIQuota.UsedAmount
+CREATE TABLE AIUsageRecord (
+    AIUsageRecordId INT AUTO_INCREMENT PRIMARY KEY,
+    SchoolId INT NOT NULL,
+    TeacherId INT NOT NULL,
+    PromptType INT NOT NULL,
+    PromptTokens INT NOT NULL,
+    CompletionTokens INT NOT NULL,
+    Cost DECIMAL(12,6) NOT NULL,
+    PriceMissing TINYINT(1) NOT NULL DEFAULT 0,
+    StudentId INT NULL,
+    SourceRecordId INT NULL,
+    UsageTime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
