@@ -161,3 +161,14 @@ INSERT INTO SiBigScreen (StudentId, SiCDdatabaseNames, ContentNames, LoggingDate
 
 INSERT INTO UpdateSystem (SystemName, LastVesion, DownPath) VALUES
 ('数字化康复系统教师端', '1.0.1.0', 'http://127.0.0.1:8089/update.zip');
+
+-- AI 提示词模板（个训、感统、月记录各启用一条；月记录用旧写法的条件句）与 AI 服务配置：指向 AI 服务替身
+-- stubs/ai-server.py，单价为每百万 token 的金额（元）。没有任何学校的 AI 额度（SchoolAIQuota 为空）。
+INSERT INTO PromptTemplate (PromptType, PromptContent, IsActive) VALUES
+(1, '你是一名{儿童类别}儿童康复师。请根据下列信息写一份{训练小结和家庭指导方案}，约{字数}字，语言亲切，不写信息中没有的内容。\n儿童类别：{儿童类别}\n儿童基本信息：{儿童基本信息}\n个训日志：{训练日志}\n补充信息：{补充信息}\n[[IF_SUMMARY]]训练小结：概括本次个训的内容、儿童的表现和进步。\n[[/IF_SUMMARY]][[IF_HOME]]家庭指导方案：给出家长在家可做的两三个练习，用{家庭指导叙述风格}叙述。\n[[/IF_HOME]]', 1),
+(2, '你是一名{儿童类别}儿童感统训练师。请根据下列信息写一份{训练小结和家庭指导方案}，约{字数}字，语言亲切，不写信息中没有的内容。\n儿童基本信息：{儿童基本信息}\n感统训练日志：{训练日志}\n补充信息：{补充信息}\n[[IF_SUMMARY]]训练小结：说明本次感统训练的项目、儿童的反应和进步。\n[[/IF_SUMMARY]][[IF_HOME]]家庭指导方案：给出在家可做的感统游戏，用{家庭指导叙述风格}叙述。\n[[/IF_HOME]]', 1),
+(3, '你是一名{儿童类别}儿童康复师。请根据儿童近几周的训练写一份{训练小结和家庭指导方案}，约{字数}字。\n儿童基本信息：{儿童基本信息}\n近几周训练目标和记录：{近几周训练目标和记录}\n补充信息：{补充信息}\n要求：1）语言亲切；2）只写记录中有的内容；\n3）如果{训练小结和家庭指导方案}=训练小结，则添加：训练小结：总结本月各目标的达成情况。\n4）如果{训练小结和家庭指导方案}=家庭指导方案，则添加：家庭指导方案：用{家庭指导叙述风格}给出下月在家的练习。\n若{训练小结和家庭指导方案}=训练小结和家庭指导方案，则第3和第4条都要添加。', 1);
+
+INSERT INTO AIProviderConfig (APIEndpoint, APIKey, ModelName, MaxTokens, Temperature, IndividualTrainingTemperature, SensoryIntegrationTemperature, MonthlyRecordTemperature,
+    DisableThinking, InputPricePerMillionTokens, OutputPricePerMillionTokens, IsActive) VALUES
+('http://127.0.0.1:8090', 'stand-in-key', 'stand-in-chat', 2048, 1.00, 0.70, 0.70, 0.50, 1, 2.0000, 8.0000, 1);
