@@ -23,6 +23,29 @@ namespace DAL
             return list;
         }
 
+        /// <summary>
+        /// 在一个事务中添加日志及其目标和记录，返回新日志的编号
+        /// </summary>
+        public int InsertRehabilitationLog(RehabilitationLog log)
+        {
+            int rehabilitationLogId = 0;
+            SqlHelper.Transaction(tran =>
+            {
+                SqlHelper.Update(@"INSERT INTO RehabilitationLog (StudentId, ClassId, LogCode, LessonName, LoggingDate, LoggingName, LogType)
+                    VALUES (@StudentId, @ClassId, @LogCode, @LessonName, @LoggingDate, @LoggingName, @LogType)", log, tran);
+                rehabilitationLogId = Convert.ToInt32(SqlHelper.GetSingleResult("SELECT LAST_INSERT_ID()", null, tran));
+                foreach (LogTarget target in log.LogTargetList)
+                {
+                    SqlHelper.Update("INSERT INTO LogTarget (RehabilitationLogId, TargetName) VALUES (@rehabilitationLogId, @TargetName)", new { rehabilitationLogId, target.TargetName }, tran);
+                }
+                foreach (LogSection section in log.LogSectionList)
+                {
+                    SqlHelper.Update("INSERT INTO LogSection (RehabilitationLogId, ContentName, LogData) VALUES (@rehabilitationLogId, @ContentName, @LogData)", new { rehabilitationLogId, section.ContentName, section.LogData }, tran);
+                }
+            });
+            return rehabilitationLogId;
+        }
+
         public int DeleteRehabilitationLog(int rehabilitationLogId)
         {
             return SqlHelper.Update("DELETE FROM RehabilitationLog WHERE RehabilitationLogId = @rehabilitationLogId", new { rehabilitationLogId });

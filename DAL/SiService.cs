@@ -14,5 +14,14 @@ namespace DAL
                 LEFT JOIN SiBigScreen b ON b.StudentId = s.StudentId WHERE FIND_IN_SET(s.StudentId, @studentIds) ORDER BY s.StudentId";
             return SqlHelper.GetList<SiBigScreen>(sql, new { studentIds });
         }
+
+        /// <summary>
+        /// 保存儿童的方案，替换原有方案
+        /// </summary>
+        public int SaveSiBigScreen(SiBigScreen plan)
+        {
+            return SqlHelper.Update(@"INSERT INTO SiBigScreen (StudentId, SiCDdatabaseNames, ContentNames, LoggingDate) VALUES (@StudentId, @SiCDdatabaseNames, @ContentNames, @LoggingDate)
+                ON DUPLICATE KEY UPDATE SiCDdatabaseNames = VALUES(SiCDdatabaseNames), ContentNames = VALUES(ContentNames), LoggingDate = VALUES(LoggingDate)", plan);
+        }
     }
 }

@@ -14,16 +14,26 @@ namespace RehabilitationTms
         GoalManagementManager objGoalManagementManager = new GoalManagementManager();
         RehabilitationLogManager objRehabilitationLogManager = new RehabilitationLogManager();
         List<RehabilitationLog> list = new List<RehabilitationLog>();
+        /// <summary>日志类别：90102 感统，90101 个训</summary>
+        private readonly int logCode;
 
-        public FrmSiManager()
+        public FrmSiManager() : this(20502, 90102)
         {
+        }
+
+        /// <summary>
+        /// goalCode 为目标类别，决定儿童列表；logCode 为所管理日志的类别
+        /// </summary>
+        protected FrmSiManager(int goalCode, int logCode)
+        {
+            this.logCode = logCode;
             InitializeComponent();
             // The default range is the week ending today, within the calendar's 100-day selection
             // limit.
             monthCalendar.SelectionEnd = DateTime.Now;
             monthCalendar.SelectionStart = DateTime.Now.AddDays(-7);
             // Grouping by id and name lists each child once, however many goal rows they have.
-            List<GoalStudentList> g11 = objGoalManagementManager.GetAllGoalManagement(Program.objCurrentTeacher.TeacherID, 20502).GroupBy(g => new { g.StudentId, g.StudentName })
+            List<GoalStudentList> g11 = objGoalManagementManager.GetAllGoalManagement(Program.objCurrentTeacher.TeacherID, goalCode).GroupBy(g => new { g.StudentId, g.StudentName })
               .Select(group => new GoalStudentList
               {
                   StudentId = group.Key.StudentId,
@@ -75,7 +85,7 @@ namespace RehabilitationTms
                 return;
             }
             // ClassId.Value throws if the current teacher has no class.
-            list = objRehabilitationLogManager.getRehabilitationLogList(cboStudent.SelectedValue.ToString(), Program.objCurrentTeacher.ClassId.Value, Program.objCurrentTeacher.TeacherName, 90102, GetradValue(), monthCalendar.SelectionStart, monthCalendar.SelectionEnd);
+            list = objRehabilitationLogManager.getRehabilitationLogList(cboStudent.SelectedValue.ToString(), Program.objCurrentTeacher.ClassId.Value, Program.objCurrentTeacher.TeacherName, logCode, GetradValue(), monthCalendar.SelectionStart, monthCalendar.SelectionEnd);
             BindingList<RehabilitationLog> bl = new BindingList<RehabilitationLog>(list);
             dgvLogList.DataSource = bl;
 
@@ -92,7 +102,7 @@ namespace RehabilitationTms
 
             // "-1" is passed in place of a child id, as opposed to the selected child id in the
             // child search.
-            list = objRehabilitationLogManager.getRehabilitationLogList("-1", Program.objCurrentTeacher.ClassId.Value, Program.objCurrentTeacher.TeacherName, 90102, GetradValue(), monthCalendar.SelectionStart, monthCalendar.SelectionEnd);
+            list = objRehabilitationLogManager.getRehabilitationLogList("-1", Program.objCurrentTeacher.ClassId.Value, Program.objCurrentTeacher.TeacherName, logCode, GetradValue(), monthCalendar.SelectionStart, monthCalendar.SelectionEnd);
             BindingList<RehabilitationLog> bl = new BindingList<RehabilitationLog>(list);
             dgvLogList.DataSource = bl;
         }

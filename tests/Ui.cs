@@ -129,13 +129,25 @@ namespace RehabilitationTms.Tests
         /// <summary>A field of a form (control or other state) by its name.</summary>
         public static T Get<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+            return (T)Member(owner, t => t.GetField(name, Flags)).GetValue(owner);
         }
 
         /// <summary>Calls a handler or other method of a form by its name.</summary>
         public static object Call(object owner, string method, params object[] args)
         {
-            return owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(owner, args);
+            return Member(owner, t => t.GetMethod(method, Flags)).Invoke(owner, args);
+        }
+
+        private const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly;
+
+        /// <summary>The member declared on the owner's type or the nearest base type that has it.</summary>
+        private static TMember Member<TMember>(object owner, Func<Type, TMember> find) where TMember : MemberInfo
+        {
+            for (Type type = owner.GetType(); ; type = type.BaseType)
+            {
+                TMember member = find(type);
+                if (member != null) return member;
+            }
         }
 
         protected static void Click(object form, string button)

@@ -1,15 +1,12 @@
-using System.Windows.Forms;
-
 namespace RehabilitationTms.One
 {
     /// <summary>
-    /// 待实现的界面，暂以空窗体代替
+    /// 一对一训练 训练日志：管理日志界面（FrmSiManager）用于个训目标（20501）和个训日志（90101）
     /// </summary>
-    public class FrmOneManager : Form
+    public class FrmOneManager : FrmSiManager
     {
-        public FrmOneManager()
+        public FrmOneManager() : base(20501, 90101)
         {
-            Text = "日志管理";
         }
     }
 }

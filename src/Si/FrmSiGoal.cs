@@ -1,15 +1,14 @@
-using System.Windows.Forms;
+using RehabilitationTms.One;
 
 namespace RehabilitationTms.Si
 {
     /// <summary>
-    /// 待实现的界面，暂以空窗体代替
+    /// 感统训练 目标查询：查看目标界面（FrmOnePlan）用于感统目标（20502），写感统日志（90102）
     /// </summary>
-    public class FrmSiGoal : Form
+    public class FrmSiGoal : FrmOnePlan
     {
-        public FrmSiGoal()
+        public FrmSiGoal() : base(20502, 90102, 2)
         {
-            Text = "查看目标";
         }
     }
 }
