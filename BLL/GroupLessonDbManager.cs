@@ -17,6 +17,11 @@ namespace BLL
         public List<GroupLessonDb> GetAllGroupLessonDb(string groupLessonDbName, string trainingObjectives, int groupLessonDbType, int month) =>
             objGroupLessonDbService.GetAllGroupLessonDb(groupLessonDbName, trainingObjectives, groupLessonDbType, month);
 
+        /// <summary>新增教案，返回新教案的 ID</summary>
+        public int InsertGroupLessonDb(GroupLessonDb g) => objGroupLessonDbService.InsertGroupLessonDb(g);
+
+        public int UpdateGroupLessonDb(GroupLessonDb g) => objGroupLessonDbService.UpdateGroupLessonDb(g);
+
         /// <summary>
         /// 已被生成教案引用的教案删除时抛出 MySqlException（1451）
         /// </summary>

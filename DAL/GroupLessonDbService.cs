@@ -28,6 +28,24 @@ namespace DAL
             return SqlHelper.GetList<GroupLessonDb>(sql, new { groupLessonDbName, trainingObjectives, groupLessonDbType, month, state = (int)GroupLessonState.Edited });
         }
 
+        /// <summary>
+        /// 新增教案，返回新教案的 ID
+        /// </summary>
+        public int InsertGroupLessonDb(GroupLessonDb g)
+        {
+            return Convert.ToInt32(SqlHelper.GetSingleResult(@"INSERT INTO GroupLessonDb (GroupLessonDbName, GroupLessonDbType, GroupLessonDbMonth, TrainingObjectives, TrainingProcess, TeacherID, CreateDate, GroupLessonState)
+                VALUES (@GroupLessonDbName, @GroupLessonDbType, @GroupLessonDbMonth, @TrainingObjectives, @TrainingProcess, @TeacherID, @CreateDate, @GroupLessonState); SELECT LAST_INSERT_ID();", g));
+        }
+
+        /// <summary>
+        /// 添加人、添加时间和状态不变
+        /// </summary>
+        public int UpdateGroupLessonDb(GroupLessonDb g)
+        {
+            return SqlHelper.Update(@"UPDATE GroupLessonDb SET GroupLessonDbName = @GroupLessonDbName, GroupLessonDbType = @GroupLessonDbType, GroupLessonDbMonth = @GroupLessonDbMonth,
+                TrainingObjectives = @TrainingObjectives, TrainingProcess = @TrainingProcess WHERE GroupLessonDbId = @GroupLessonDbId", g);
+        }
+
         public int DeleteGroupLessonDb(int groupLessonDbId)
         {
             return SqlHelper.Update("DELETE FROM GroupLessonDb WHERE GroupLessonDbId = @groupLessonDbId", new { groupLessonDbId });
