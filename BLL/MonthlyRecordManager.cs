@@ -15,5 +15,11 @@ namespace BLL
         public List<MonthlyRecord> GetAllMonthlyRecord(int classId, int teacherId, int studentId, int year, int month) => objMonthlyRecordService.GetAllMonthlyRecord(classId, teacherId, studentId, year, month);
 
         public int DeleteMonthlyRecord(int monthlyRecordId) => objMonthlyRecordService.DeleteMonthlyRecord(monthlyRecordId);
+
+        /// <summary>添加月记录及其康复目标，返回新记录的 id</summary>
+        public int InsertMonthlyRecord(MonthlyRecord monthlyRecord) => objMonthlyRecordService.InsertMonthlyRecord(monthlyRecord);
+
+        /// <summary>修改月记录，康复目标整体替换</summary>
+        public int UpdateMonthlyRecord(MonthlyRecord monthlyRecord) => objMonthlyRecordService.UpdateMonthlyRecord(monthlyRecord);
     }
 }
