@@ -13,6 +13,8 @@ namespace Models
         public int GoalCode { get; set; }
         public string TargetName { get; set; }
         public DateTime GoalDate { get; set; }
+        /// <summary>目标来自的目标库目标；以前制定的目标可能没有</summary>
+        public int LanguageLadderId { get; set; }
         public string StudentName { get; set; }
     }
 }

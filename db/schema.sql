@@ -234,9 +234,10 @@ CREATE TABLE RegistrationReinforced (
     RegistrationUser VARCHAR(50) NULL
 );
 
--- 语言阶梯目标库
+-- 目标库：各评估（Assessment）的目标，原先只有语言阶梯
 CREATE TABLE LanguageLadder (
     LanguageLadderId INT AUTO_INCREMENT PRIMARY KEY,
+    Assessment VARCHAR(50) NOT NULL DEFAULT '语言阶梯',
     TargetField VARCHAR(50) NULL,
     TargetClass VARCHAR(50) NULL,
     TargetContent VARCHAR(500) NOT NULL,
@@ -249,7 +250,8 @@ CREATE TABLE GoalManagement (
     TeacherId INT NOT NULL,
     GoalCode INT NOT NULL,
     TargetName VARCHAR(500) NOT NULL,
-    GoalDate DATE NOT NULL
+    GoalDate DATE NOT NULL,
+    LanguageLadderId INT NULL REFERENCES LanguageLadder (LanguageLadderId)
 );
 
 CREATE TABLE RehabilitationLog (

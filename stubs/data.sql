@@ -124,15 +124,34 @@ INSERT INTO LanguageLadder (TargetField, TargetClass, TargetContent, BeginMonthA
 ('理解', '句子', '听懂两步指令', 30),
 ('表达', '句子', '用三到五个字的句子表达需要', 30),
 ('表达', '叙述', '讲述一件刚发生的事', 48);
+-- 其他评估的目标库（9 至 12 为感统），每库几条自拟的目标
+INSERT INTO LanguageLadder (Assessment, TargetField, TargetClass, TargetContent, BeginMonthAge) VALUES
+('感统', '前庭觉', '跳跃', '能连续完成十次跳跃', 36),
+('感统', '前庭觉', '平衡', '平衡木上独立行走', 48),
+('感统', '本体觉', '滑板', '滑板俯卧前进五米', 48),
+('感统', '前庭觉', '平衡', '原地单脚站立五秒', 36),
+('ABLLS-R', '配合', '等待', '安坐等待一分钟', 18),
+('ABLLS-R', '模仿', '动作', '跟着老师拍手', 18),
+('ABLLS-R', '要求', '物品', '用手势要喜欢的玩具', 30),
+('VB-MAPP', '听者', '指令', '按要求拿来一件物品', 18),
+('VB-MAPP', '命名', '物品', '看图说出常见动物名称', 30),
+('VB-MAPP', '社交', '互动', '与同伴轮流玩玩具', 48),
+('PEP-3', '精细动作', '操作', '把积木放进盒子', 18),
+('PEP-3', '认知', '配对', '把相同颜色的卡片放在一起', 30),
+('智障儿童学习能力', '学习', '注意', '看着老师完成一项简单任务', 30),
+('智障儿童学习能力', '生活', '自理', '自己用勺子吃饭', 48),
+('儿童发展纲要', '健康', '动作', '双脚并拢向前跳', 30),
+('儿童发展纲要', '语言', '倾听', '安静听完一个短故事', 48),
+('儿童发展纲要', '社会', '交往', '愿意和同伴一起游戏', 48);
 
-INSERT INTO GoalManagement (StudentId, TeacherId, GoalCode, TargetName, GoalDate) VALUES
-(1, 3, 20502, '能连续完成十次跳跃', DATE_SUB(CURDATE(), INTERVAL 20 DAY)),
-(1, 3, 20502, '平衡木上独立行走', DATE_SUB(CURDATE(), INTERVAL 20 DAY)),
-(3, 3, 20502, '滑板俯卧前进五米', DATE_SUB(CURDATE(), INTERVAL 15 DAY)),
-(1, 2, 20501, '指认五种常见物品', DATE_SUB(CURDATE(), INTERVAL 30 DAY)),
-(2, 2, 20501, '说出两个词组成的短句', DATE_SUB(CURDATE(), INTERVAL 30 DAY)),
-(5, 1, 20501, '听懂两步指令', DATE_SUB(CURDATE(), INTERVAL 10 DAY)),
-(5, 1, 20502, '原地单脚站立五秒', DATE_SUB(CURDATE(), INTERVAL 10 DAY));
+INSERT INTO GoalManagement (StudentId, TeacherId, GoalCode, TargetName, GoalDate, LanguageLadderId) VALUES
+(1, 3, 20502, '能连续完成十次跳跃', DATE_SUB(CURDATE(), INTERVAL 20 DAY), 9),
+(1, 3, 20502, '平衡木上独立行走', DATE_SUB(CURDATE(), INTERVAL 20 DAY), 10),
+(3, 3, 20502, '滑板俯卧前进五米', DATE_SUB(CURDATE(), INTERVAL 15 DAY), 11),
+(1, 2, 20501, '指认五种常见物品', DATE_SUB(CURDATE(), INTERVAL 30 DAY), 3),
+(2, 2, 20501, '说出两个词组成的短句', DATE_SUB(CURDATE(), INTERVAL 30 DAY), 5),
+(5, 1, 20501, '听懂两步指令', DATE_SUB(CURDATE(), INTERVAL 10 DAY), 6),
+(5, 1, 20502, '原地单脚站立五秒', DATE_SUB(CURDATE(), INTERVAL 10 DAY), 12);
 
 INSERT INTO RehabilitationLog (RehabilitationLogId, StudentId, ClassId, LogCode, LessonName, LoggingDate, LoggingName, LogType, LogCheckName, LogCheckDate, ParentalEndTypeName) VALUES
 (1, 1, 1, 90102, '感统训练', DATE_SUB(CURDATE(), INTERVAL 2 DAY), '郑感统', 0, NULL, NULL, '未读'),

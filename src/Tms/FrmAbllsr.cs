@@ -1,13 +1,11 @@
-using System.Windows.Forms;
-
 namespace RehabilitationTms.Tms
 {
     /// <summary>
-    /// 待实现的界面，暂以空窗体代替
+    /// ABLLS-R目标管理
     /// </summary>
-    public class FrmAbllsr : Form
+    public class FrmAbllsr : FrmGoalManagement
     {
-        public FrmAbllsr()
+        public FrmAbllsr() : base("ABLLS-R", 20501)
         {
             Text = "Abllsr目标管理";
         }

@@ -1,13 +1,11 @@
-using System.Windows.Forms;
-
 namespace RehabilitationTms.Tms
 {
     /// <summary>
-    /// 待实现的界面，暂以空窗体代替
+    /// 儿童发展纲要目标管理
     /// </summary>
-    public class FrmChildDevelopment : Form
+    public class FrmChildDevelopment : FrmGoalManagement
     {
-        public FrmChildDevelopment()
+        public FrmChildDevelopment() : base("儿童发展纲要", 20501)
         {
             Text = "儿童发展纲要目标管理";
         }

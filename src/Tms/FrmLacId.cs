@@ -1,13 +1,11 @@
-using System.Windows.Forms;
-
 namespace RehabilitationTms.Tms
 {
     /// <summary>
-    /// 待实现的界面，暂以空窗体代替
+    /// 智障儿童学习能力目标管理
     /// </summary>
-    public class FrmLacId : Form
+    public class FrmLacId : FrmGoalManagement
     {
-        public FrmLacId()
+        public FrmLacId() : base("智障儿童学习能力", 20501)
         {
             Text = "智障儿童学习能力目标管理";
         }

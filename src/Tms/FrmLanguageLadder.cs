@@ -1,13 +1,11 @@
-using System.Windows.Forms;
-
 namespace RehabilitationTms.Tms
 {
     /// <summary>
-    /// 待实现的界面，暂以空窗体代替
+    /// 语言阶梯目标管理
     /// </summary>
-    public class FrmLanguageLadder : Form
+    public class FrmLanguageLadder : FrmGoalManagement
     {
-        public FrmLanguageLadder()
+        public FrmLanguageLadder() : base("语言阶梯", 20501)
         {
             Text = "语言阶梯目标管理";
         }

@@ -1,13 +1,11 @@
-using System.Windows.Forms;
-
 namespace RehabilitationTms.Tms
 {
     /// <summary>
-    /// 待实现的界面，暂以空窗体代替
+    /// PEP-3目标管理
     /// </summary>
-    public class FrmPEP3 : Form
+    public class FrmPEP3 : FrmGoalManagement
     {
-        public FrmPEP3()
+        public FrmPEP3() : base("PEP-3", 20501)
         {
             Text = "PEP3目标管理";
         }

@@ -1,13 +1,11 @@
-using System.Windows.Forms;
-
 namespace RehabilitationTms.Tms
 {
     /// <summary>
-    /// 待实现的界面，暂以空窗体代替
+    /// 感统目标管理
     /// </summary>
-    public class FrmSi : Form
+    public class FrmSi : FrmGoalManagement
     {
-        public FrmSi()
+        public FrmSi() : base("感统", 20502)
         {
             Text = "感统目标管理";
         }

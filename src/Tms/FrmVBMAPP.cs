@@ -1,13 +1,11 @@
-using System.Windows.Forms;
-
 namespace RehabilitationTms.Tms
 {
     /// <summary>
-    /// 待实现的界面，暂以空窗体代替
+    /// VB-MAPP目标管理
     /// </summary>
-    public class FrmVBMAPP : Form
+    public class FrmVBMAPP : FrmGoalManagement
     {
-        public FrmVBMAPP()
+        public FrmVBMAPP() : base("VB-MAPP", 20501)
         {
             Text = "VBMAPP目标管理";
         }
