@@ -19,5 +19,10 @@ namespace BLL
         /// 本班姓名中含有 studentName 的儿童
         /// </summary>
         public List<StudentInfo> GetStudentByName(string classId, string studentName) => objStudentInfoService.GetStudentByName(classId, studentName);
+
+        /// <summary>
+        /// 儿童基本信息（AI 生成时使用）：姓名、性别、生日
+        /// </summary>
+        public string GetBasicInfo(StudentInfo student) => $"{student.StudentName}，{student.Gender}，生日{student.Birthday:yyyy-MM-dd}";
     }
 }

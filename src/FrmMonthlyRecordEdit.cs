@@ -129,7 +129,7 @@ namespace RehabilitationTms
                 return;
             }
             TextBox target = new[] { txtMonthlySummary, txtOneFamilyGuidance, txtTwoFamilyGuidance }[cboAiTarget.SelectedIndex];
-            string basicInfo = $"{objStudentInfo.StudentName}，{objStudentInfo.Gender}，生日{objStudentInfo.Birthday:yyyy-MM-dd}";
+            string basicInfo = new StudentInfoManager().GetBasicInfo(objStudentInfo);
             string record = string.Join(Environment.NewLine, "康复目标：" + string.Join("；", clbTargets.CheckedItems.Cast<string>().Concat(txtMonthlyGoal.Lines)),
                 "第一周：" + txtOneWeekRecord.Text, "第二周：" + txtTwoWeekRecord.Text, "第三周：" + txtThreeWeekRecord.Text, "第四周：" + txtFourWeekRecord.Text);
             string text = FrmPromptGenerateDialog.ShowForGenerate(this, 3, cboMonthlyRecordType.SelectedIndex == 1 ? "孤独症" : "智力障碍", basicInfo, record,

@@ -113,8 +113,10 @@ namespace RehabilitationTms.One
                 MessageBox.Show("请先选择儿童！", "信息提示");
                 return;
             }
-            StudentInfo student = new StudentInfoManager().GetAllStudentInfo(Program.objCurrentTeacher.TeacherID).Find(s => s.StudentId == (int)cboStudent.SelectedValue);
-            string basicInfo = student == null ? cboStudent.Text : student.StudentName + "，" + student.Gender + "，" + student.Birthday?.ToString("yyyy年MM月") + "出生";
+            StudentInfoManager objStudentInfoManager = new StudentInfoManager();
+            StudentInfo student = objStudentInfoManager.GetAllStudentInfo(Program.objCurrentTeacher.TeacherID).Find(s => s.StudentId == (int)cboStudent.SelectedValue)
+                ?? new StudentInfo { StudentName = cboStudent.Text };
+            string basicInfo = objStudentInfoManager.GetBasicInfo(student);
             string log = "康复目标：" + string.Join("；", clbTarget.CheckedItems.Cast<string>()) + Environment.NewLine
                 + string.Join(Environment.NewLine, sections.Select(s => s.ContentName + "：" + s.LogData));
             string text = FrmPromptGenerateDialog.ShowForGenerate(this, promptType, null, basicInfo, log, "训练小结和家庭指导方案");

@@ -1,4 +1,7 @@
+using System;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
 using RehabilitationTms.Si;
@@ -29,6 +32,30 @@ namespace RehabilitationTms.Tests.Jobs
             Click(manager, "btnFindStudent");
             Assert.AreEqual(new[] { "新增", "合格" }, Column(manager, "dgvLogList", "LogTypeName").AsEnumerable().Reverse());
             Assert.AreEqual("感统训练|90102", Sql("SELECT CONCAT(LessonName, '|', LogCode) FROM RehabilitationLog WHERE LoggingDate = CURDATE()"));
+        }
+
+        /// <summary>AI fills 总结与家庭指导 from the 感统 template with the child's information and the records written so far.</summary>
+        [Test]
+        public void SiGoalAiWritesSummary()
+        {
+            Run("bash", Path.Combine(Top, "stubs", "ai-server.sh"));
+            Sql("INSERT INTO SchoolAIQuota (SchoolId, QuotaAmount, UsedAmount) VALUES (1, 10, 0)");
+            FrmSiGoal frm = Open<FrmSiGoal>(Main("gantong"), "tsmiSiGoal");
+            Get<TextBox>(frm, "txtContentName").Text = "蹦床";
+            Get<TextBox>(frm, "txtLogData").Text = "连续跳十次";
+            Click(frm, "btnAddSection");
+            string inputs = null;
+            OnDialog<FrmPromptGenerateDialog>(dlg =>
+            {
+                inputs = Get<Label>(dlg, "lblPromptTypeValue").Text + "|" + Get<TextBox>(dlg, "txtChildBasicInfo").Text + "|" + Get<TextBox>(dlg, "txtTrainingInput").Text;
+                Button generate = Get<Button>(dlg, "btnGenerate");
+                generate.PerformClick();
+                for (DateTime end = DateTime.Now.AddSeconds(30); !generate.Enabled && DateTime.Now < end; Thread.Sleep(10)) Application.DoEvents();
+                Click(dlg, "btnOk");
+            });
+            Click(frm, "btnAI");
+            Assert.AreEqual("感统|李小明，男，生日2019-04-02|康复目标：能连续完成十次跳跃；平衡木上独立行走" + Environment.NewLine + "蹦床：连续跳十次", inputs);
+            StringAssert.Contains("蹦床：连续跳十次", Get<TextBox>(frm, "txtSummary").Text);
         }
 
         [Test]
