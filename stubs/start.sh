@@ -10,5 +10,6 @@ bash "$here/update-server.sh"
 bash "$here/ai-server.sh"
 dotnet build "$top/RehabilitationTms.sln" -nologo -v q
 cd "$top/src/bin/Debug/net48"
-export MONO_IOMAP=all
-if [ -n "$DISPLAY" ]; then mono RehabilitationTms.exe; else xvfb-run -a -s "-screen 0 1280x800x24" mono RehabilitationTms.exe; fi
+# Chinese culture for dates and numbers, as at the centre.
+export MONO_IOMAP=all LANG=zh_CN.UTF-8
+if [ -n "$DISPLAY" ]; then mono RehabilitationTms.exe; else xvfb-run -a -s "-screen 0 1920x1080x24" mono RehabilitationTms.exe; fi
