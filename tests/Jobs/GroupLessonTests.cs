@@ -38,6 +38,22 @@ namespace RehabilitationTms.Tests.Jobs
             Assert.AreEqual(new[] { "确认删除当前教案吗？", "教案已经被使用，不能删除", "确认删除当前教案吗？" }, Boxes);
         }
 
+        /// <summary>A header click sorts the bound list by that column, a second click reverses it; rows are still found by ID.</summary>
+        [Test]
+        public void HeaderClickSortsByColumn()
+        {
+            FrmGroupLessonDB frm = Open<FrmGroupLessonDB>(Main("jiti"), "tsmiGroupLesson");
+            int column = Get<DataGridView>(frm, "dgvGroupLesson").Columns["CreateDate"].Index;
+            DataGridViewCellMouseEventArgs header = new DataGridViewCellMouseEventArgs(column, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Call(frm, "dgvGroupLesson_ColumnHeaderMouseClick", Get<DataGridView>(frm, "dgvGroupLesson"), header);
+            Call(frm, "dgvGroupLesson_ColumnHeaderMouseClick", Get<DataGridView>(frm, "dgvGroupLesson"), header);
+            Assert.AreEqual(new[] { "春天来了", "认识水果", "我会打招呼", "认识水果（旧版）" }, Column(frm, "dgvGroupLesson", "GroupLessonDbName"));
+            Call(frm, "dgvGroupLesson_ColumnHeaderMouseClick", Get<DataGridView>(frm, "dgvGroupLesson"), header);
+            Assert.AreEqual(new[] { "认识水果（旧版）", "我会打招呼", "认识水果", "春天来了" }, Column(frm, "dgvGroupLesson", "GroupLessonDbName"));
+            ClickRow(frm, "dgvGroupLesson", 3);
+            Assert.AreEqual("5", Get<TextBox>(frm, "txtGroupLessonDbId").Text);
+        }
+
         /// <summary>A previous version can be read but neither edited nor deleted.</summary>
         [Test]
         public void PreVersionPlanIsReadOnly()
