@@ -84,8 +84,8 @@ namespace RehabilitationTms
                         // The model's SelectId, not the grid cell, is what btnAdd reads. It is set
                         // opposite to the edited value read here: a true value clears it and
                         // leaves the preview empty, otherwise it is set to 1 and the plan is
-                        // shown. Mono reports the bound int rather than a bool, hence the convert.
-                        if (Convert.ToBoolean(objCheckBox.EditedFormattedValue))
+                        // shown.
+                        if ((bool)objCheckBox.EditedFormattedValue)
                         {
                             model.SelectId = 0;
                             return;
@@ -169,7 +169,7 @@ namespace RehabilitationTms
             this.btnFind = new Button();
             this.dgvGroupLesson = new DataGridView();
             this.GroupLessonDbId = new DataGridViewTextBoxColumn();
-            this.SelectId = new DataGridViewCheckBoxColumn();
+            this.SelectId = new DataGridViewValueCheckBoxColumn();
             this.CreateDate = new DataGridViewTextBoxColumn();
             this.GroupLessonDbTypeName = new DataGridViewTextBoxColumn();
             this.GroupLessonDbName = new DataGridViewTextBoxColumn();

@@ -40,7 +40,7 @@ namespace RehabilitationTms
 			DataGridViewCellStyle dataGridViewCellStyle = new DataGridViewCellStyle();
 			cboTimeTableId = new ComboBox();
 			dgvStudent = new DataGridView();
-			SelectID = new DataGridViewCheckBoxColumn();
+			SelectID = new Common.DataGridViewValueCheckBoxColumn();
 			StuId = new DataGridViewTextBoxColumn();
 			StuName = new DataGridViewTextBoxColumn();
 			btnShowDate = new Button();

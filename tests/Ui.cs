@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -58,7 +59,8 @@ namespace RehabilitationTms.Tests
                     if (open == null) continue;
                     dialogs.Remove(dialog);
                     // Posted, so that this tick ends and later ticks can answer boxes the action opens.
-                    open.BeginInvoke(new Action(() => dialog.Value(open)));
+                    // A failing action closes the dialog, so that the test ends instead of waiting.
+                    open.BeginInvoke(new Action(() => { try { dialog.Value(open); } catch { open.Close(); throw; } }));
                 }
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                 {
@@ -150,9 +152,22 @@ namespace RehabilitationTms.Tests
             }
         }
 
+        /// <summary>Clicks a button; the focus moves to it first, as under the mouse.</summary>
         protected static void Click(object form, string button)
         {
+            Get<Button>(form, button).Focus();
             Get<Button>(form, button).PerformClick();
+            Pump();
+        }
+
+        /// <summary>Clicks the middle of a grid cell with the mouse: down, up and click reach the grid itself.</summary>
+        protected static void ClickCell(object form, string grid, int row, string column)
+        {
+            DataGridView dgv = Get<DataGridView>(form, grid);
+            Rectangle cell = dgv.GetCellDisplayRectangle(dgv.Columns[column].Index, row, false);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            foreach (string raise in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(Control).GetMethod(raise, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dgv, new object[] { e });
             Pump();
         }
 

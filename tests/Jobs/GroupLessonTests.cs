@@ -67,10 +67,11 @@ namespace RehabilitationTms.Tests.Jobs
             StringAssert.Contains("能指认水果", Get<RichTextBox>(frm, "rtxGroupLesson").Text);
         }
 
-        /// <summary>Plans are picked from the library of the month; one already used this month is not added again.</summary>
+        /// <summary>Plans ticked by clicking are added in the order of the list; an unticked one is left out, one already used this month is not added again.</summary>
         [Test]
         public void GeneratePlansSearchViewDelete()
         {
+            Sql("INSERT INTO GroupLessonDb (GroupLessonDbName, GroupLessonDbType, GroupLessonDbMonth, TrainingObjectives, TrainingProcess, TeacherID, CreateDate, GroupLessonState) VALUES ('过马路', 30101, MONTH(CURDATE()), '看红绿灯', '情景练习', 4, NOW(), 0)");
             FrmGroupLessonManager frm = Open<FrmGroupLessonManager>(Main("jiti"), "tsmiGroupLessonManager");
             DateTime first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
             Range(frm, first, first.AddDays(20));
@@ -81,25 +82,25 @@ namespace RehabilitationTms.Tests.Jobs
 
             OnDialog<FrmGroupLessonAdd>(dlg =>
             {
-                Assert.AreEqual(new[] { "认识水果", "我会打招呼", "小小音乐会" }, Column(dlg, "dgvGroupLesson", "GroupLessonDbName"));
-                ClickRow(dlg, "dgvGroupLesson", 0, column: 1);
-                ClickRow(dlg, "dgvGroupLesson", 2, column: 1);
+                Assert.AreEqual(new[] { "认识水果", "我会打招呼", "小小音乐会", "过马路" }, Column(dlg, "dgvGroupLesson", "GroupLessonDbName"));
+                foreach (int row in new[] { 0, 1, 3, 1, 2 }) ClickCell(dlg, "dgvGroupLesson", row, "SelectId");
                 StringAssert.Contains("跟随节奏拍手", Get<RichTextBox>(dlg, "rtxGroupLesson").Text);
                 Get<DateTimePicker>(dlg, "dtpUserDate").Value = first.AddDays(14);
                 Click(dlg, "btnAdd");
             });
             Click(frm, "btnAdd");
-            Assert.AreEqual(new[] { "小小音乐会" }, Column(frm, "dgvGroupLesson", "GroupLessonDbName"));
-            Assert.AreEqual("总共选择了2篇教案，添加1篇教案，当月有1篇教案重复，不能添加", Boxes[0]);
+            Assert.AreEqual(new[] { "小小音乐会", "过马路" }, Column(frm, "dgvGroupLesson", "GroupLessonDbName"));
+            Assert.AreEqual("1,2", Sql("SELECT GROUP_CONCAT(PlanSorting ORDER BY GroupLessonDbId) FROM IndividualGroupLesson WHERE GroupLessonDbId > 2"));
+            Assert.AreEqual("总共选择了3篇教案，添加2篇教案，当月有1篇教案重复，不能添加", Boxes[0]);
 
             ClickRow(frm, "dgvGroupLesson", 0, "dgvGroupLesson_CellDoubleClick");
-            Assert.IsEmpty(Column(frm, "dgvGroupLesson", "GroupLessonDbName"));
+            Assert.AreEqual(new[] { "过马路" }, Column(frm, "dgvGroupLesson", "GroupLessonDbName"));
 
             Get<TextBox>(frm, "txtGroupLessonDbName").Text = "水果";
             Click(frm, "btnFindDbName");
             ClickRow(frm, "dgvGroupLesson", 0, "dgvGroupLesson_CellDoubleClick");
             Assert.AreEqual(new[] { "认识水果" }, Column(frm, "dgvGroupLesson", "GroupLessonDbName"));
-            Assert.AreEqual(2L, Sql("SELECT COUNT(*) FROM IndividualGroupLesson"));
+            Assert.AreEqual(3L, Sql("SELECT COUNT(*) FROM IndividualGroupLesson"));
         }
     }
 }

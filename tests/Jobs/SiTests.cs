@@ -57,6 +57,7 @@ namespace RehabilitationTms.Tests.Jobs
             Assert.AreEqual(new[] { "李小明", "张小刚", "刘小丽" }, Column(frm, "dgvStudent", "StuName"));
             Get<ComboBox>(frm, "cboTimeTableId").SelectedIndex = 1;
             Get<ComboBox>(frm, "cboTimeTableId").SelectedIndex = 0;
+            Assert.IsTrue(Get<DataGridView>(frm, "dgvStudent").Rows.Cast<DataGridViewRow>().All(r => true.Equals(r.Cells["SelectID"].FormattedValue)), "全选 draws every child ticked");
             Click(frm, "btnShowDate");
             Assert.AreEqual(new object[] { "前庭觉失调", "本体觉失调、触觉防御", null }, Column(frm, "dgvBigScreen", "SiCDdatabaseNames"));
 
@@ -65,7 +66,9 @@ namespace RehabilitationTms.Tests.Jobs
             DataGridView screen = Get<DataGridView>(big, "dgvBigScreen");
             Assert.AreEqual(new object[] { "李小明", "张小刚", "刘小丽" }, screen.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
 
-            Get<DataGridView>(frm, "dgvStudent").Rows[2].Cells["SelectID"].Value = 0;
+            Get<CheckBox>(frm, "cbkAll").Checked = false;
+            ClickCell(frm, "dgvStudent", 0, "SelectID");
+            ClickCell(frm, "dgvStudent", 1, "SelectID");
             Click(frm, "btnShowDate");
             Click(frm, "btnUpdateBigScreen");
             Assert.AreEqual(new object[] { "蹦床跳跃、平衡木", "滑板俯卧、球池" }, screen.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value));
