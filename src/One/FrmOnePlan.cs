@@ -77,6 +77,7 @@ namespace RehabilitationTms.One
             {
                 clbTarget.Items.Add(goal.TargetName, true);
             }
+            clbTarget.Invalidate();
             cboLesson.DisplayMember = "LessonName";
             cboLesson.DataSource = new LessonManager().GetAllLessonesInfo(Program.objCurrentTeacher.ClassId.ToString(), studentId);
         }

@@ -40,11 +40,17 @@ namespace RehabilitationTms.Tests.Jobs
             StringAssert.Contains("总结与家庭指导:\n在家说出水果名称", text);
         }
 
+        /// <summary>The chosen child's goals are painted ticked, and the reinforcers are that child's.</summary>
         [Test]
-        public void ReinforcersOfTheChosenChild()
+        public void GoalsAndReinforcersOfTheChosenChild()
         {
             FrmOnePlan frm = Open<FrmOnePlan>(Main("yuyan"), "tsmiOnePlan");
+            CheckedListBox goals = Get<CheckedListBox>(frm, "clbTarget");
+            object painted = null;
+            goals.Paint += (s, e) => painted = goals.Items.Cast<object>().Select((g, i) => goals.GetItemChecked(i)).ToList();
             Get<ComboBox>(frm, "cboStudent").SelectedIndex = 1;
+            Pump();
+            Assert.AreEqual(new[] { true }, painted, "ticks as the list last painted them");
             object names = null;
             OnDialog<FrmRegistrationReinforced>(dlg =>
             {
