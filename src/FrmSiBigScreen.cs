@@ -155,6 +155,8 @@ namespace RehabilitationTms
 
             dgvBigScreen.DefaultCellStyle.ForeColor = Color.White;
             dgvBigScreen.DefaultCellStyle.BackColor = Color.Blue;
+            // Rows grow to fit wrapped text, so they can be taller than the template height.
+            dgvBigScreen.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
             foreach (var row in data)
             {
                 dgvBigScreen.Rows.Add(row.StudentName, row.SiCDdatabaseNames, row.ContentNames);
@@ -173,10 +175,8 @@ namespace RehabilitationTms
             dgvBigScreen.ColumnHeadersDefaultCellStyle.ForeColor = Color.White;
             dgvBigScreen.ColumnHeadersDefaultCellStyle.Font = new Font("黑体", dgvBigScreen.DefaultCellStyle.Font.Size, FontStyle.Bold);
             dgvBigScreen.DefaultCellStyle.Font = new Font(dgvBigScreen.DefaultCellStyle.Font.FontFamily, dgvBigScreen.DefaultCellStyle.Font.Size);
-            dgvBigScreen.RowTemplate.Height = (int)(dgvBigScreen.DefaultCellStyle.Font.Size * 1.6);
+            dgvBigScreen.RowTemplate.Height = (int)(dgvBigScreen.DefaultCellStyle.Font.Height * 1.6);
             dgvBigScreen.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-            // Rows grow to fit wrapped text, so they can be taller than the template height.
-            dgvBigScreen.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
             // The shares 12%, 30% and 58% add up to the full grid width.
             dgvBigScreen.Columns[0].Width = (int)(dgvBigScreen.Width * 0.12);
             dgvBigScreen.Columns[1].Width = (int)(dgvBigScreen.Width * 0.3);
@@ -195,11 +195,12 @@ namespace RehabilitationTms
             int screenHeight = Screen.FromControl(this).Bounds.Height;
             int rowCount = 30;
             // Integer division before the float assignment: a 1080-pixel screen gives 1080 / 30 =
-            // 36, and 1050 gives 35, not 35.0 or 35.5. The row height then becomes 36 * 1.6 = 57.
+            // 36, and 1050 gives 35, not 35.0 or 35.5. Rows are 1.6 lines of that font high.
             float fontSize = screenHeight / rowCount;
             dgvBigScreen.DefaultCellStyle.Font = new Font(dgvBigScreen.DefaultCellStyle.Font.FontFamily, fontSize);
-            dgvBigScreen.RowTemplate.Height = (int)(dgvBigScreen.DefaultCellStyle.Font.Size * 1.6);
+            dgvBigScreen.RowTemplate.Height = (int)(dgvBigScreen.DefaultCellStyle.Font.Height * 1.6);
             dgvBigScreen.ColumnHeadersDefaultCellStyle.Font = new Font("黑体", dgvBigScreen.DefaultCellStyle.Font.Size, FontStyle.Bold);
+            dgvBigScreen.ColumnHeadersHeight = dgvBigScreen.RowTemplate.Height;
             // Timer_Tick reads this count to know where to wrap.
             totalRows = dgvBigScreen.RowCount;
             // DisplayedRowCount(true) also counts partly visible rows, so scrolling starts only

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -64,6 +65,17 @@ namespace RehabilitationTms.Tests.Jobs
             FrmSiBigScreen big = Application.OpenForms.OfType<FrmSiBigScreen>().Single();
             DataGridView screen = Get<DataGridView>(big, "dgvBigScreen");
             Assert.AreEqual(new object[] { "李小明", "张小刚", "刘小丽" }, screen.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+            screen.Refresh();
+            foreach (int row in new[] { -1, 0 })
+            {
+                // The white text of the header and of the first name, as drawn on the screen.
+                Rectangle cell = screen.RectangleToScreen(screen.GetCellDisplayRectangle(0, row, false));
+                using (Bitmap shot = new Bitmap(cell.Width, cell.Height))
+                {
+                    using (Graphics g = Graphics.FromImage(shot)) g.CopyFromScreen(cell.Location, Point.Empty, cell.Size);
+                    Assert.IsTrue(Enumerable.Range(0, cell.Width * cell.Height).Select(i => shot.GetPixel(i % cell.Width, i / cell.Width)).Any(c => c.R + c.G + c.B > 600), "no text in row " + row);
+                }
+            }
 
             Get<DataGridView>(frm, "dgvStudent").Rows[2].Cells["SelectID"].Value = 0;
             Click(frm, "btnShowDate");
