@@ -99,6 +99,8 @@ namespace RehabilitationTms
             {
                 MessageBox.Show("强化物修改成功！", "信息提示");
                 RegistrationReinforced studentModel = list.First(u => u.RegistrationReinforcedId == Convert.ToInt32(txtRegistrationReinforcedId.Text));
+                objRegistrationReinforced.RegistrationDate = studentModel.RegistrationDate;
+                list[list.IndexOf(studentModel)] = objRegistrationReinforced;
 
                 UpdateDataGridView<RegistrationReinforced>(dgvRegistrationReinforced, list);
                 ClearText();

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using NUnit.Framework;
 
@@ -15,13 +16,16 @@ namespace RehabilitationTms.Tests.Jobs
         [Test]
         public void AddEditDeleteAndQueryByStatus()
         {
+            Sql("UPDATE RegistrationReinforced SET RegistrationUser = '周资源'");
             FrmRegistrationReinforced frm = Open<FrmRegistrationReinforced>(Main("yuyan"), "tsmiEnhancedAdd");
             Query(frm, 1, "radUsage");
             Assert.AreEqual(new[] { "薯片", "小汽车" }, Column(frm, "dgvRegistrationReinforced", "ReinforcedName"));
 
             ClickRow(frm, "dgvRegistrationReinforced", 1, "dgvRegistrationReinforced_CellDoubleClick");
             Get<TextBox>(frm, "txtReinforcedName").Text = "遥控车";
+            Get<TextBox>(frm, "txtRegistrationDemo").Text = "新买的";
             Click(frm, "btnEdit");
+            Assert.AreEqual(new[] { "遥控车", "新买的", "吴语言" }, new[] { "ReinforcedName", "RegistrationDemo", "RegistrationUser" }.Select(c => Column(frm, "dgvRegistrationReinforced", c)[1]));
             Assert.AreEqual("遥控车", Sql("SELECT ReinforcedName FROM RegistrationReinforced WHERE RegistrationReinforcedId = 2"));
 
             Get<TextBox>(frm, "txtReinforcedName").Text = "积木";
