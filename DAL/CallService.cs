@@ -11,9 +11,9 @@ namespace DAL
         /// </summary>
         public PeriodTotal GetTotal(int teacherId, DateTime month)
         {
-            string sql = @"SELECT IFNULL(SUM(IF(TeacherId1 = @teacherId, Period1, 0)), 0) / 100 AS Period1,
-                IFNULL(SUM(IF(TeacherId2 = @teacherId, Period2, 0)), 0) / 100 AS Period2,
-                IFNULL(SUM(IF(TeacherId1 = @teacherId, Period1, 0) + IF(TeacherId2 = @teacherId, Period2, 0)), 0) / 100 AS SumPeriod,
+            string sql = @"SELECT ROUND(IFNULL(SUM(IF(TeacherId1 = @teacherId, Period1, 0)), 0) / 100, 2) AS Period1,
+                ROUND(IFNULL(SUM(IF(TeacherId2 = @teacherId, Period2, 0)), 0) / 100, 2) AS Period2,
+                ROUND(IFNULL(SUM(IF(TeacherId1 = @teacherId, Period1, 0) + IF(TeacherId2 = @teacherId, Period2, 0)), 0) / 100, 2) AS SumPeriod,
                 IFNULL(SUM(TeacherId1 = @teacherId), 0) AS LessonNum1, IFNULL(SUM(TeacherId2 = @teacherId), 0) AS LessonNum2,
                 IFNULL(SUM(IF(TeacherId1 = @teacherId, ActualSchoolNum, 0)), 0) AS StudentNum1,
                 IFNULL(SUM(IF(TeacherId2 = @teacherId, ActualSchoolNum, 0)), 0) AS StudentNum2

@@ -69,6 +69,7 @@ namespace RehabilitationTms.Tests.Jobs
 
             FrmRollCallQuery frm = Open<FrmRollCallQuery>(main, "tsmiRollCallQuery");
             Assert.AreEqual(new[] { "李小明" }, Column(frm, "dgvCall", "colStudentNames"));
+            Assert.AreEqual("60.00", Get<DataGridView>(frm, "dgvCall").Rows[0].Cells["colPeriod1"].FormattedValue);
             Click(frm, "btnDelete");
             Assert.IsEmpty(Column(frm, "dgvCall", "colStudentNames"));
             Assert.AreEqual(10, Sql("SELECT LessonSurplus FROM NumChargingAccounts WHERE StudentId = 1 AND LessonId = 1"));
@@ -112,8 +113,8 @@ namespace RehabilitationTms.Tests.Jobs
             FrmLessonStatistics frm = Open<FrmLessonStatistics>(Main("fuzhu"), "tsmiLessonStatistics");
             SelectMonth(frm, DateTime.Now.AddDays(-1));
             DataGridView dgv = Get<DataGridView>(frm, "dgvStatistics");
-            Assert.AreEqual(new[] { "0|0|0", "12|1|4", "12|1|" }, dgv.Rows.Cast<DataGridViewRow>()
-                .Select(r => string.Format("{0:0.##}|{1}|{2}", r.Cells["colAmount"].Value, r.Cells["colLessonNum"].Value, r.Cells["colStudentNum"].Value)));
+            Assert.AreEqual(new[] { "0.00|0|0", "12.00|1|4", "12.00|1|" }, dgv.Rows.Cast<DataGridViewRow>()
+                .Select(r => string.Format("{0}|{1}|{2}", r.Cells["colAmount"].FormattedValue, r.Cells["colLessonNum"].Value, r.Cells["colStudentNum"].Value)));
         }
 
         private FrmTempRollCall FindChild(FrmMain main, string name)
