@@ -24,15 +24,16 @@ namespace DAL
         }
 
         /// <summary>
-        /// 在一个事务中添加日志及其目标和记录，返回新日志的编号
+        /// 在一个事务中添加日志（家长端未读）及其目标和记录，返回新日志的编号
         /// </summary>
         public int InsertRehabilitationLog(RehabilitationLog log)
         {
             int rehabilitationLogId = 0;
+            log.ParentalEndTypeName = "未读";
             SqlHelper.Transaction(tran =>
             {
-                SqlHelper.Update(@"INSERT INTO RehabilitationLog (StudentId, ClassId, LogCode, LessonName, LoggingDate, LoggingName, LogType)
-                    VALUES (@StudentId, @ClassId, @LogCode, @LessonName, @LoggingDate, @LoggingName, @LogType)", log, tran);
+                SqlHelper.Update(@"INSERT INTO RehabilitationLog (StudentId, ClassId, LogCode, LessonName, LoggingDate, LoggingName, LogType, ParentalEndTypeName)
+                    VALUES (@StudentId, @ClassId, @LogCode, @LessonName, @LoggingDate, @LoggingName, @LogType, @ParentalEndTypeName)", log, tran);
                 rehabilitationLogId = Convert.ToInt32(SqlHelper.GetSingleResult("SELECT LAST_INSERT_ID()", null, tran));
                 foreach (LogTarget target in log.LogTargetList)
                 {

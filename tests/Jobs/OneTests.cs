@@ -33,6 +33,7 @@ namespace RehabilitationTms.Tests.Jobs
             FrmOneManager manager = Open<FrmOneManager>(main, "tsmiLogManager");
             Click(manager, "btnFindTeacher");
             Assert.AreEqual(new object[] { "语言认知个训", "语言认知个训" }, Column(manager, "dgvLogList", "LessonName"));
+            Assert.AreEqual(new object[] { "未读", "未读" }, Column(manager, "dgvLogList", "ParentalEndTypeName"));
             ClickRow(manager, "dgvLogList", 1);
             string text = Get<RichTextBox>(manager, "richTextBox1").Text;
             StringAssert.Contains("1、指认五种常见物品\n", text);

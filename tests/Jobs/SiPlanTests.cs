@@ -31,6 +31,7 @@ namespace RehabilitationTms.Tests.Jobs
             Get<ComboBox>(manager, "cboStudent").SelectedIndex = 1;
             Click(manager, "btnFindStudent");
             Assert.AreEqual(new[] { "新增", "合格" }, Column(manager, "dgvLogList", "LogTypeName").AsEnumerable().Reverse());
+            Assert.AreEqual(new[] { "未读", "已读" }, Column(manager, "dgvLogList", "ParentalEndTypeName").AsEnumerable().Reverse());
             Assert.AreEqual("感统训练|90102", Sql("SELECT CONCAT(LessonName, '|', LogCode) FROM RehabilitationLog WHERE LoggingDate = CURDATE()"));
         }
 
