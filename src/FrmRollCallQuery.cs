@@ -42,7 +42,7 @@ namespace RehabilitationTms
             // Date drops the time part that the picker carries, so the query always covers a whole
             // day.
             callList = objCallManager.GetAllTeacherCallList(Program.objCurrentTeacher.TeacherID, dt.Date);
-            // 课时费 is stored as a percentage of the standard; shown in yuan, as 课时统计 does.
+            // Period1 is stored as the fee times the percent LPProportion1; shown in yuan, as 课时统计 does.
             callList.ForEach(c => c.Period1 /= 100);
             dgvCall.DataSource = new System.ComponentModel.BindingList<TeacherCallList>(callList);
         }
