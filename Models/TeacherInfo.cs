@@ -30,5 +30,7 @@ namespace Models
         public string BankName { get; set; }
         public string BankCardNo2 { get; set; }
         public string BankName2 { get; set; }
+
+        public TeacherInfo Clone() => (TeacherInfo)MemberwiseClone();
     }
 }

@@ -83,7 +83,8 @@ namespace RehabilitationTms
 
         private void dgvGroupLesson_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (this.dgvGroupLesson.CurrentRow == null)
+            // A header double-click (row -1) deletes nothing.
+            if (e.RowIndex < 0 || this.dgvGroupLesson.CurrentRow == null)
             {
                 return;
             }

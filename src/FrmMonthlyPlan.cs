@@ -63,8 +63,9 @@ namespace RehabilitationTms
                     LanguageLadder m = list.FirstOrDefault(b => b.LanguageLadderId == Convert.ToInt32(dgvLangage.CurrentRow.Cells["LanguageLadderId"].Value));
                     if (m != null)
                     {
-                        if ((bool)cell.EditedFormattedValue) m.CheckId = false;
-                        else m.CheckId = true;
+                        // Each content click flips the goal: whether the edited value already holds
+                        // the new state during the click differs between runtimes.
+                        m.CheckId = !m.CheckId;
                     }
                 }
             }

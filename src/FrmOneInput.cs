@@ -198,7 +198,7 @@ namespace RehabilitationTms
             {
                 if (radButton.Checked)
                 {
-                    r += ",习得性任务：评论" + radButton.Text + ",";
+                    r += ",习得性任务：评论" + radButton.Text;
                 }
             }
 

@@ -499,10 +499,11 @@ namespace RehabilitationTms
 
             // 统一换行符并规范化多层转义后的换行标记
             text = NormalizeEscapedNewlines(text);
-            // Unescape converts the remaining escape sequences into characters. The second
-            // normalization catches newline tokens that appear only after this layer has been
-            // removed.
-            text = Regex.Unescape(text);
+            // Unescape converts the remaining escape sequences into characters; a backslash before
+            // any other letter, digit or underscore (a file path, a markdown escape) stays as it is.
+            // The second normalization catches newline tokens that appear only after this layer
+            // has been removed.
+            text = Regex.Replace(text, @"\\(?:[abefnrtv]|x[0-9A-Fa-f]{2}|u[0-9A-Fa-f]{4}|[0-7]{1,3}|\W)", m => Regex.Unescape(m.Value));
             text = NormalizeEscapedNewlines(text);
             text = text.Replace("\r\n", "\n").Replace("\r", "\n");
 
@@ -693,6 +694,8 @@ namespace RehabilitationTms
 
             preview.Controls.Add(box);
             preview.ShowDialog(this);
+            preview.Dispose();
+            box.Font.Dispose();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

@@ -32,6 +32,10 @@ namespace RehabilitationTms
 			{
 				components.Dispose();
 			}
+			if (disposing && frmSiBigScreen != null)
+			{
+				frmSiBigScreen.FormClosing -= FrmSiBigScreen_FormClosing;
+			}
 			base.Dispose(disposing);
 		}
 

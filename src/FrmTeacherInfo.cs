@@ -75,7 +75,8 @@ namespace RehabilitationTms
                 return;
             }
 
-            TeacherInfo objTeacherInfo = Program.objCurrentTeacher;
+            // A copy, so that the current teacher keeps the stored values until the update succeeds.
+            TeacherInfo objTeacherInfo = Program.objCurrentTeacher.Clone();
             // Trimmed text is stored, matching the values that were validated.
             objTeacherInfo.IDNumber = txtIDNumber.Text.Trim();
             objTeacherInfo.Telephone = txtTelephone.Text.Trim();

@@ -20,6 +20,10 @@ namespace RehabilitationTms
 			{
 				components.Dispose();
 			}
+			if (disposing)
+			{
+				webClient.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 

@@ -49,8 +49,8 @@ namespace RehabilitationTms
 				saveFilePath = saveFileDialog.FileName;
 				try
 				{
-					autoInstall = false;
 					webClient.DownloadFileAsync(new Uri(downloadUrl), saveFilePath);
+					autoInstall = false;
 				}
 				catch (Exception)
 				{

@@ -76,6 +76,7 @@ namespace RehabilitationTms.Tests.Jobs
             Assert.AreEqual(string.Format(CultureInfo.InvariantCulture, "1,2,1,{0},{1},{2:F6},0", promptTokens, completionTokens, cost), Usage());
             Assert.AreEqual(cost, Sql("SELECT UsedAmount FROM SchoolAIQuota WHERE SchoolId = 1"));
 
+            result.AppendText(NL + "照片在 D:\\照片\\水果");
             Click(dlg, "btnOk");
             Assert.AreEqual(DialogResult.OK, dlg.DialogResult);
             Assert.AreEqual(result.Text, dlg.GeneratedText);

@@ -93,6 +93,7 @@ namespace RehabilitationTms.Tests.Jobs
             Assert.AreEqual("1,2", Sql("SELECT GROUP_CONCAT(PlanSorting ORDER BY GroupLessonDbId) FROM IndividualGroupLesson WHERE GroupLessonDbId > 2"));
             Assert.AreEqual("总共选择了3篇教案，添加2篇教案，当月有1篇教案重复，不能添加", Boxes[0]);
 
+            Call(frm, "dgvGroupLesson_CellDoubleClick", Get<DataGridView>(frm, "dgvGroupLesson"), new DataGridViewCellEventArgs(0, -1));
             ClickRow(frm, "dgvGroupLesson", 0, "dgvGroupLesson_CellDoubleClick");
             Assert.AreEqual(new[] { "过马路" }, Column(frm, "dgvGroupLesson", "GroupLessonDbName"));
 
