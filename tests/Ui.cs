@@ -186,6 +186,20 @@ namespace RehabilitationTms.Tests
             return Get<DataGridView>(form, grid).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value).ToList();
         }
 
+        /// <summary>Clicks 生成 and pumps until the generation has ended, calling whileRunning on each pass.</summary>
+        protected static void Generate(FrmPromptGenerateDialog dlg, Action whileRunning = null)
+        {
+            Button generate = Get<Button>(dlg, "btnGenerate");
+            generate.PerformClick();
+            for (DateTime end = DateTime.Now.AddSeconds(30); !generate.Enabled && DateTime.Now < end; System.Threading.Thread.Sleep(10))
+            {
+                Application.DoEvents();
+                whileRunning?.Invoke();
+            }
+            Assert.IsTrue(generate.Enabled, "生成 did not end");
+            Pump();
+        }
+
         public static void Pump()
         {
             for (int i = 0; i < 5; i++) Application.DoEvents();

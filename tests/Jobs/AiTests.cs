@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.IO;
-using System.Threading;
 using System.Windows.Forms;
 using BLL;
 using NUnit.Framework;
@@ -26,20 +25,6 @@ namespace RehabilitationTms.Tests.Jobs
             dlg.Show();
             Pump();
             return dlg;
-        }
-
-        /// <summary>Clicks 生成 and pumps until the generation has ended, calling whileRunning on each pass.</summary>
-        private static void Generate(FrmPromptGenerateDialog dlg, Action whileRunning = null)
-        {
-            Button generate = Get<Button>(dlg, "btnGenerate");
-            generate.PerformClick();
-            for (DateTime end = DateTime.Now.AddSeconds(30); !generate.Enabled && DateTime.Now < end; Thread.Sleep(10))
-            {
-                Application.DoEvents();
-                whileRunning?.Invoke();
-            }
-            Assert.IsTrue(generate.Enabled, "生成 did not end");
-            Pump();
         }
 
         private static string Usage()

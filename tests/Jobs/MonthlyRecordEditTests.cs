@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
 
@@ -168,15 +167,6 @@ namespace RehabilitationTms.Tests.Jobs
             Click(frm, "btnAdd");
             Assert.AreEqual("原目标", closed);
             Assert.AreEqual("句子:听懂两步指令" + Environment.NewLine + "句子:用三到五个字的句子表达需要", added);
-        }
-
-        /// <summary>Clicks 生成 and pumps until the generation has ended.</summary>
-        private static void Generate(FrmPromptGenerateDialog dlg)
-        {
-            Button generate = Get<Button>(dlg, "btnGenerate");
-            generate.PerformClick();
-            for (DateTime end = DateTime.Now.AddSeconds(30); !generate.Enabled && DateTime.Now < end; Thread.Sleep(10)) Application.DoEvents();
-            Pump();
         }
 
         [Test]

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
 using RehabilitationTms.Si;
@@ -49,9 +48,7 @@ namespace RehabilitationTms.Tests.Jobs
             OnDialog<FrmPromptGenerateDialog>(dlg =>
             {
                 inputs = Get<Label>(dlg, "lblPromptTypeValue").Text + "|" + Get<TextBox>(dlg, "txtChildBasicInfo").Text + "|" + Get<TextBox>(dlg, "txtTrainingInput").Text;
-                Button generate = Get<Button>(dlg, "btnGenerate");
-                generate.PerformClick();
-                for (DateTime end = DateTime.Now.AddSeconds(30); !generate.Enabled && DateTime.Now < end; Thread.Sleep(10)) Application.DoEvents();
+                Generate(dlg);
                 Click(dlg, "btnOk");
             });
             Click(frm, "btnAI");
