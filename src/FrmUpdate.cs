@@ -77,25 +77,25 @@ namespace RehabilitationTms
 			try
 			{
 				string sourceArchiveFileName = Path.Combine(downloadPath, "update.zip");
-				string text2 = Path.Combine(downloadPath, "update");
-				if (Directory.Exists(text2))
+				string updateDirectory = Path.Combine(downloadPath, "update");
+				if (Directory.Exists(updateDirectory))
 				{
-					Directory.Delete(text2, recursive: true);
+					Directory.Delete(updateDirectory, recursive: true);
 				}
-				Directory.CreateDirectory(text2);
-				ZipFile.ExtractToDirectory(sourceArchiveFileName, text2);
+				Directory.CreateDirectory(updateDirectory);
+				ZipFile.ExtractToDirectory(sourceArchiveFileName, updateDirectory);
 				try
 				{
-					string text3 = Path.Combine(text2, "setup.exe");
-					if (!File.Exists(text3))
+					string setupPath = Path.Combine(updateDirectory, "setup.exe");
+					if (!File.Exists(setupPath))
 					{
 						MessageBox.Show("更新包中未找到 setup.exe", "更新错误");
 						return;
 					}
 					Process.Start(new ProcessStartInfo
 					{
-						FileName = text3,
-						WorkingDirectory = text2,
+						FileName = setupPath,
+						WorkingDirectory = updateDirectory,
 						UseShellExecute = true,
 						Verb = "runas"
 					});
@@ -107,9 +107,9 @@ namespace RehabilitationTms
 				}
 				Application.Exit();
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				MessageBox.Show("无法安装更新包." + ex2.Message, "更新错误");
+				MessageBox.Show("无法安装更新包." + ex.Message, "更新错误");
 			}
 		}
 
