@@ -51,7 +51,6 @@ namespace RehabilitationTms
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 MessageBox.Show("修改教案成功！", "信息提示");
-                var model = frm.returnModel;
                 BindingList<GroupLessonDb> bind = new BindingList<GroupLessonDb>(list);
                 dgvGroupLesson.DataSource = bind;
             }

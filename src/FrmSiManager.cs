@@ -33,7 +33,7 @@ namespace RehabilitationTms
             monthCalendar.SelectionEnd = DateTime.Now;
             monthCalendar.SelectionStart = DateTime.Now.AddDays(-7);
             // Grouping by id and name lists each child once, however many goal rows they have.
-            List<GoalStudentList> g11 = objGoalManagementManager.GetAllGoalManagement(Program.objCurrentTeacher.TeacherID, goalCode).GroupBy(g => new { g.StudentId, g.StudentName })
+            List<GoalStudentList> goalStudents = objGoalManagementManager.GetAllGoalManagement(Program.objCurrentTeacher.TeacherID, goalCode).GroupBy(g => new { g.StudentId, g.StudentName })
               .Select(group => new GoalStudentList
               {
                   StudentId = group.Key.StudentId,
@@ -41,7 +41,7 @@ namespace RehabilitationTms
               }).ToList();
             cboStudent.DisplayMember = "StudentName";
             cboStudent.ValueMember = "StudentId";
-            cboStudent.DataSource = g11;
+            cboStudent.DataSource = goalStudents;
             // Only the designer columns, matched by DataPropertyName, are shown. This is set
             // before any DataSource is assigned.
             dgvLogList.AutoGenerateColumns = false;
@@ -113,11 +113,11 @@ namespace RehabilitationTms
         /// </summary>
         private void setRichText(System.Windows.Forms.RichTextBox richTextBox, RehabilitationLog rehabilitationLog)
         {
-            richTextBox.SelectionFont = new System.Drawing.Font("宋体", (float)(14), System.Drawing.FontStyle.Bold);
+            richTextBox.SelectionFont = new System.Drawing.Font("宋体", 14, System.Drawing.FontStyle.Bold);
             richTextBox.SelectionAlignment = System.Windows.Forms.HorizontalAlignment.Center;
             richTextBox.AppendText("个训康复训练日志\n");
 
-            richTextBox.SelectionFont = new System.Drawing.Font("仿宋", (float)(12), System.Drawing.FontStyle.Regular);
+            richTextBox.SelectionFont = new System.Drawing.Font("仿宋", 12, System.Drawing.FontStyle.Regular);
             richTextBox.SelectionAlignment = System.Windows.Forms.HorizontalAlignment.Left;
 
             richTextBox.SelectionIndent = 60;
@@ -131,19 +131,19 @@ namespace RehabilitationTms
 
             richTextBox.SelectionIndent = -60;
 
-            richTextBox.SelectionFont = new System.Drawing.Font("黑体", (float)(12), System.Drawing.FontStyle.Bold);
+            richTextBox.SelectionFont = new System.Drawing.Font("黑体", 12, System.Drawing.FontStyle.Bold);
             richTextBox.SelectionAlignment = System.Windows.Forms.HorizontalAlignment.Left;
             richTextBox.AppendText("\n康复目标\n");
             int i = 1;
             foreach (var item in rehabilitationLog.LogTargetList)
             {
-                richTextBox.SelectionFont = new System.Drawing.Font("仿宋", (float)(12), System.Drawing.FontStyle.Regular);
+                richTextBox.SelectionFont = new System.Drawing.Font("仿宋", 12, System.Drawing.FontStyle.Regular);
                 richTextBox.SelectionIndent = 20;
                 string m = string.Format("{0}、{1}\n", i, item.TargetName);
                 richTextBox.AppendText(m);
                 i++;
             }
-            richTextBox.SelectionFont = new System.Drawing.Font("黑体", (float)(12), System.Drawing.FontStyle.Bold);
+            richTextBox.SelectionFont = new System.Drawing.Font("黑体", 12, System.Drawing.FontStyle.Bold);
 
             richTextBox.SelectionAlignment = System.Windows.Forms.HorizontalAlignment.Left;
 
@@ -157,30 +157,30 @@ namespace RehabilitationTms
                 // 训练内容2.
                 if (item.ContentName == "总结与家庭指导")
                 {
-                    richTextBox.SelectionFont = new System.Drawing.Font("仿宋", (float)(12), System.Drawing.FontStyle.Bold);
+                    richTextBox.SelectionFont = new System.Drawing.Font("仿宋", 12, System.Drawing.FontStyle.Bold);
                     richTextBox.SelectionIndent = 0;
                     richTextBox.AppendText("\n总结与家庭指导:\n");
-                    richTextBox.SelectionFont = new System.Drawing.Font("仿宋", (float)(12), System.Drawing.FontStyle.Regular);
+                    richTextBox.SelectionFont = new System.Drawing.Font("仿宋", 12, System.Drawing.FontStyle.Regular);
                     richTextBox.SelectionIndent = 60;
                     richTextBox.SelectionHangingIndent = -20;
                     richTextBox.AppendText(item.LogData + "\n");
                 }
                 else
                 {
-                    richTextBox.SelectionFont = new System.Drawing.Font("仿宋", (float)(12), System.Drawing.FontStyle.Bold);
+                    richTextBox.SelectionFont = new System.Drawing.Font("仿宋", 12, System.Drawing.FontStyle.Bold);
                     richTextBox.SelectionIndent = 20;
                     string cg = string.Format("▲训练内容{0}:\n", i);
                     richTextBox.AppendText(cg);
-                    richTextBox.SelectionFont = new System.Drawing.Font("仿宋", (float)(12), System.Drawing.FontStyle.Regular);
+                    richTextBox.SelectionFont = new System.Drawing.Font("仿宋", 12, System.Drawing.FontStyle.Regular);
                     richTextBox.SelectionIndent = 60;
                     richTextBox.SelectionHangingIndent = -20;
                     richTextBox.AppendText(item.ContentName + "\n");
 
-                    richTextBox.SelectionFont = new System.Drawing.Font("仿宋", (float)(12), System.Drawing.FontStyle.Bold);
+                    richTextBox.SelectionFont = new System.Drawing.Font("仿宋", 12, System.Drawing.FontStyle.Bold);
                     richTextBox.SelectionIndent = 20;
                     string sj = string.Format("●训练数据{0}:\n", i);
                     richTextBox.AppendText(sj);
-                    richTextBox.SelectionFont = new System.Drawing.Font("仿宋", (float)(12), System.Drawing.FontStyle.Regular);
+                    richTextBox.SelectionFont = new System.Drawing.Font("仿宋", 12, System.Drawing.FontStyle.Regular);
                     richTextBox.SelectionIndent = 60;
                     richTextBox.SelectionHangingIndent = -20;
                     richTextBox.AppendText(item.LogData + "\n");
