@@ -47,8 +47,8 @@ namespace RehabilitationTms
         {
             // BindingList wraps the list, so SelectId changes on the models are what the checkbox
             // column binds to.
-            BindingList<T> tripBindingList = new BindingList<T>(list);
-            dgvGroupLesson.DataSource = tripBindingList;
+            BindingList<T> bindingList = new BindingList<T>(list);
+            dgvGroupLesson.DataSource = bindingList;
         }
 
         //查找课题

@@ -98,9 +98,9 @@ namespace RehabilitationTms
             if (objRegistrationReinforcedManager.UpdateRegistrationReinforcedById(objRegistrationReinforced) > 0)
             {
                 MessageBox.Show("强化物修改成功！", "信息提示");
-                RegistrationReinforced studentModel = list.First(u => u.RegistrationReinforcedId == Convert.ToInt32(txtRegistrationReinforcedId.Text));
-                objRegistrationReinforced.RegistrationDate = studentModel.RegistrationDate;
-                list[list.IndexOf(studentModel)] = objRegistrationReinforced;
+                RegistrationReinforced oldRegistrationReinforced = list.First(u => u.RegistrationReinforcedId == Convert.ToInt32(txtRegistrationReinforcedId.Text));
+                objRegistrationReinforced.RegistrationDate = oldRegistrationReinforced.RegistrationDate;
+                list[list.IndexOf(oldRegistrationReinforced)] = objRegistrationReinforced;
 
                 UpdateDataGridView<RegistrationReinforced>(dgvRegistrationReinforced, list);
                 ClearText();

@@ -132,11 +132,11 @@ namespace RehabilitationTms
             {
                 return;
             }
-            Color colorA;
+            Color bandColor;
             // Rows missing from the map fall back to the first band colour.
-            if (!rowBandColors.TryGetValue(row, out colorA))
+            if (!rowBandColors.TryGetValue(row, out bandColor))
             {
-                colorA = BandColorA;
+                bandColor = BandColorA;
             }
 
             string columnName = dgvRoster.Columns[e.ColumnIndex].Name;
@@ -148,7 +148,7 @@ namespace RehabilitationTms
             }
             else
             {
-                e.CellStyle.BackColor = colorA;
+                e.CellStyle.BackColor = bandColor;
             }
         }
 

@@ -119,9 +119,9 @@ namespace RehabilitationTms
         {
             BackColor = Color.Blue;
             KeyPreview = true;
-            KeyDown += MainForm_KeyDown;
+            KeyDown += FrmSiBigScreen_KeyDown;
         }
-        private void MainForm_KeyDown(object sender, KeyEventArgs e)
+        private void FrmSiBigScreen_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)
             {

@@ -115,17 +115,17 @@ namespace RehabilitationTms
 
 		private void btnShowDate_Click(object sender, EventArgs e)
 		{
-			List<string> list = new List<string>();
+			List<string> studentIds = new List<string>();
 			foreach (DataGridViewRow dataGridViewRow in dgvStudent.Rows)
 			{
 				if (dataGridViewRow.Cells["SelectID"].Value != null && dataGridViewRow.Cells["SelectID"].Value.ToString() == "1")
 				{
-					list.Add(dataGridViewRow.Cells["StuId"].Value.ToString());
+					studentIds.Add(dataGridViewRow.Cells["StuId"].Value.ToString());
 				}
 			}
-			if (list.Count > 0)
+			if (studentIds.Count > 0)
 			{
-				this.list = objSiManager.GetSiBigScreens(string.Join(",", list));
+				this.list = objSiManager.GetSiBigScreens(string.Join(",", studentIds));
 				BindingList<SiBigScreen> bindingList = new BindingList<SiBigScreen>(this.list);
 				dgvBigScreen.DataSource = bindingList;
 			} 
